@@ -4,7 +4,6 @@ using UnityEngine.UI;
 [System.Serializable]
 public class botones : MonoBehaviour {
     public AudioClip[] tocar;
-    [System.NonSerialized]
     public static int tono = 1;
     public Text num;
     public Transform prefab;

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 [System.Serializable]
 public class semitonos : MonoBehaviour {
     public float semitono;
-    [System.NonSerialized]
     public static int tono;
     public Transform prefab;
     public Text num;
