@@ -1,7 +1,5 @@
 using UnityEngine;
-using System;
 
-[Serializable]
 public class TimedObjectDestructor : MonoBehaviour {
     public float timeOut = 1f;
     public bool detachChildren = false;

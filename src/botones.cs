@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-[System.Serializable]
 public class botones : MonoBehaviour {
     public AudioClip[] tocar;
     public static int tono = 1;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-[System.Serializable]
 public class semitonos : MonoBehaviour {
     public float semitono;
     public static int tono;
