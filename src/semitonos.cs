@@ -18,7 +18,7 @@ public class semitonos : MonoBehaviour {
         while (i < Input.touches.Length) {
             Touch touch = Input.touches[i];
             Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(i).position);
-            RaycastHit hit = default(RaycastHit);
+            RaycastHit hit;
             if (Physics.Raycast(ray, out hit, 1000) && hit.collider.gameObject == this.gameObject)
             {
                 // Only Began plays, so a held finger doesn't retrigger the note.
